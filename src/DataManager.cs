@@ -25,7 +25,7 @@ public class DataManager
 					UIManager.instance.Levels[j - 1].GetComponent<LevelEditor>().stars[i].SetActive(true);
 				}
 			}
-			if (currentLevel < 10)
+			if (currentLevel <= 10)
 			{
 				UIManager.instance.Levels[j - 1].GetComponent<LevelEditor>().levelLock.SetActive(false);
 			}

@@ -3,37 +3,36 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
-//Plays the engine's part: builds the scene, starts the scripts and takes each argument as a move
 public static class Program
 {
 	public static void Main(string[] args)
 	{
-		GameObject ui = new GameObject("UIManager");
+		GameObject ui = new("UIManager");
 		UIManager uiManager = ui.AddComponent<UIManager>();
 		uiManager.Levels = new GameObject[10];
 		for (int i = 0; i < 10; i++)
 		{
-			uiManager.Levels[i] = new GameObject("Level" + (i + 1));
+			uiManager.Levels[i] = new("Level" + (i + 1));
 			LevelEditor editor = uiManager.Levels[i].AddComponent<LevelEditor>();
-			editor.levelLock = new GameObject("Lock");
+			editor.levelLock = new("Lock");
 			editor.stars = new GameObject[3];
 			for (int s = 0; s < 3; s++)
 			{
-				editor.stars[s] = new GameObject("Star");
+				editor.stars[s] = new("Star");
 				editor.stars[s].SetActive(false);
 			}
 		}
-		GameObject sound = new GameObject("SoundManger");
+		GameObject sound = new("SoundManger");
 		SoundManger soundManger = sound.AddComponent<SoundManger>();
 		FieldInfo[] sources = typeof(SoundManger).GetFields().Where(f => f.FieldType == typeof(AudioSource)).ToArray();
 		foreach (FieldInfo source in sources)
 		{
 			source.SetValue(soundManger, new GameObject(source.Name).AddComponent<AudioSource>());
 		}
-		GameObject wall = new GameObject("Wall");
-		wall.transform.position = new Vector3(4, 0, 2);
-		wall.transform.localScale = new Vector3(2, 3, 1);
-		wall.AddComponent<Hit>().DestroyedObject = new GameObject("Debris");
+		GameObject wall = new("Wall");
+		wall.transform.position = new(4, 0, 2);
+		wall.transform.localScale = new(2, 3, 1);
+		wall.AddComponent<Hit>().DestroyedObject = new("Debris");
 		ui.SendMessage("Start");
 		sound.SendMessage("Start");
 
@@ -55,7 +54,7 @@ public static class Program
 			}
 			else if (part[0] == "hit")
 			{
-				wall.SendMessage("OnCollisionEnter", new Collision { impactForceSum = new Vector3(float.Parse(part[1]), 0, 0) });
+				wall.SendMessage("OnCollisionEnter", new Collision { impactForceSum = new(float.Parse(part[1]), 0, 0) });
 				GameObject debris = GameObject.Find("Debris(Clone)");
 				Console.WriteLine(wall ? "wall stands" : "wall broken, debris at " + debris.transform.position + " scale " + debris.transform.localScale);
 			}

@@ -1,4 +1,4 @@
-// A plain stand-in for the Unity engine, which does not run here: only what the scripts, the start and the tests call.
+// A plain stand-in for the Unity engine, which does not run here.
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -10,10 +10,7 @@ namespace UnityEngine
 		public string name;
 		bool destroyed;
 
-		public static implicit operator bool(Object o)
-		{
-			return o is not null && !o.destroyed;
-		}
+		public static implicit operator bool(Object o) => o is not null && !o.destroyed;
 
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
@@ -23,17 +20,14 @@ namespace UnityEngine
 			return clone;
 		}
 
-		public static void Destroy(Object obj)
-		{
-			obj.destroyed = true;
-		}
+		public static void Destroy(Object obj) => obj.destroyed = true;
 	}
 
 	public class GameObject : Object
 	{
-		static List<GameObject> all = new List<GameObject>();
-		List<Component> components = new List<Component>();
-		public Transform transform = new Transform();
+		static List<GameObject> all = new();
+		List<Component> components = new();
+		public Transform transform = new();
 		public bool activeSelf = true;
 
 		public GameObject(string name)
@@ -42,23 +36,16 @@ namespace UnityEngine
 			all.Add(this);
 		}
 
-		public void SetActive(bool value)
-		{
-			activeSelf = value;
-		}
+		public void SetActive(bool value) => activeSelf = value;
 
 		public T AddComponent<T>() where T : Component, new()
 		{
-			T component = new T();
-			component.gameObject = this;
+			T component = new T { gameObject = this };
 			components.Add(component);
 			return component;
 		}
 
-		public T GetComponent<T>()
-		{
-			return components.OfType<T>().FirstOrDefault();
-		}
+		public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
 		public void SendMessage(string methodName, object value = null)
 		{
@@ -69,10 +56,7 @@ namespace UnityEngine
 			}
 		}
 
-		public static GameObject Find(string name)
-		{
-			return all.FindLast(o => o && o.name == name);
-		}
+		public static GameObject Find(string name) => all.FindLast(o => o && o.name == name);
 	}
 
 	public class Component : Object
@@ -96,19 +80,11 @@ namespace UnityEngine
 	{
 		public float x, y, z;
 
-		public Vector3(float x, float y, float z)
-		{
-			this.x = x;
-			this.y = y;
-			this.z = z;
-		}
+		public Vector3(float x, float y, float z) => (this.x, this.y, this.z) = (x, y, z);
 
 		public float magnitude => (float)System.Math.Sqrt(x * x + y * y + z * z);
 
-		public override string ToString()
-		{
-			return $"({x}, {y}, {z})";
-		}
+		public override string ToString() => $"({x}, {y}, {z})";
 	}
 
 	public struct Quaternion
@@ -125,48 +101,27 @@ namespace UnityEngine
 		public bool loop;
 		public bool isPlaying { get; private set; }
 
-		public void Play()
-		{
-			isPlaying = true;
-		}
+		public void Play() => isPlaying = true;
 
-		public void Stop()
-		{
-			isPlaying = false;
-		}
+		public void Stop() => isPlaying = false;
 	}
 
 	public static class PlayerPrefs
 	{
-		static Dictionary<string, string> prefs = new Dictionary<string, string>();
+		static Dictionary<string, string> prefs = new();
 
-		public static bool HasKey(string key)
-		{
-			return prefs.ContainsKey(key);
-		}
+		public static bool HasKey(string key) => prefs.ContainsKey(key);
 
-		public static string GetString(string key)
-		{
-			return prefs.GetValueOrDefault(key, "");
-		}
+		public static string GetString(string key) => prefs.GetValueOrDefault(key, "");
 
-		public static void SetString(string key, string value)
-		{
-			prefs[key] = value;
-		}
+		public static void SetString(string key, string value) => prefs[key] = value;
 
-		public static void SetInt(string key, int value)
-		{
-			prefs[key] = value.ToString();
-		}
+		public static void SetInt(string key, int value) => prefs[key] = value.ToString();
 
 		public static void Save()
 		{
 		}
 
-		public static void DeleteAll()
-		{
-			prefs.Clear();
-		}
+		public static void DeleteAll() => prefs.Clear();
 	}
 }

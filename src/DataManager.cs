@@ -48,8 +48,8 @@ public class DataManager
 	public static int OnLevelComplete(int currentLevel, string currentLevelName, int starsCollected)
 	{
 		// Drops the first five characters, so "Level3" maps to key "Lvl3".
-		string substring = currentLevelName.Substring(5);
-		currentLevelName = "Lvl" + substring;
+		string levelNumber = currentLevelName.Substring(5);
+		currentLevelName = "Lvl" + levelNumber;
 		string fetchedData = PlayerPrefs.GetString(currentLevelName);
 		ds = JsonReader.Deserialize<DataStore>(fetchedData);
 		// First completion unlocks and returns the next level; replays only raise the best star
@@ -67,9 +67,9 @@ public class DataManager
 		}
 		else if (ds.star < starsCollected)
 		{
-			ds = new DataStore(int.Parse(substring), false, true, starsCollected);
+			ds = new DataStore(int.Parse(levelNumber), false, true, starsCollected);
 			data = JsonWriter.Serialize(ds);
-			PlayerPrefs.SetString("Lvl" + int.Parse(substring), data);
+			PlayerPrefs.SetString("Lvl" + int.Parse(levelNumber), data);
 		}
 
 		PlayerPrefs.Save();

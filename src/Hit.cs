@@ -12,7 +12,7 @@ public class Hit : MonoBehaviour {
 
 	void DestroyIt(){
 		if(DestroyedObject){
-		 temDestroy= Instantiate(DestroyedObject, transform.position, transform.rotation) as GameObject;
+		 temDestroy= Instantiate(DestroyedObject, transform.position, transform.rotation);
 			// Instantiate sets only position and rotation, so scale is copied here.
 			temDestroy.transform.localScale=this.transform.localScale;
 			}

@@ -12,12 +12,12 @@ namespace UnityEngine
 
 		public static implicit operator bool(Object o) => o is not null && !o.destroyed;
 
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
+		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
 		{
 			GameObject clone = new GameObject(original.name + "(Clone)");
 			clone.transform.position = position;
 			clone.transform.rotation = rotation;
-			return clone;
+			return clone as T;
 		}
 
 		public static void Destroy(Object obj) => obj.destroyed = true;
